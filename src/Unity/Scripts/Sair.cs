@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Sair : MonoBehaviour {
+
+	 public Sair () {
+	
+	}
+	public void saindo(){
+		Application.Quit ();
+	}
+}

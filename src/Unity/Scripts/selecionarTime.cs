@@ -1,0 +1,135 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class selecionarTime : MonoBehaviour {
+
+	public Text status1;
+	public Text status2;
+
+	public Button t1;
+	public Button t2;
+	public Button t3;
+	public Button t4;
+	public Button apito;
+	public Button next;
+
+	bool time1, time2, time3, time4;
+	public bool pressionando;
+
+	status w = new status ();
+	cronometro x = new cronometro ();
+	Prototipo z = new Prototipo ();
+
+	public void presionar1()
+	{
+		time1 = !time1;
+	}
+	
+	public void pressionar2()
+	{
+		time2 = !time2;
+	}
+	
+	public void presionar3()
+	{
+		time3 = !time3;
+	}
+	
+	public void pressionar4()
+	{
+		time4 = !time4;
+	}
+	public void status(){
+
+		if (time1 && !time2) {
+			status1.text = "Casa";
+		} else if (time1 && time2) {
+			status1.text = "Empate";
+		}
+		if (!time1 && time2) {
+			status1.text = "Fora";
+		}
+		if (!time1 && !time2) {
+			status1.text = "...";
+		}
+
+		if (time3 && !time4) {
+			status2.text = "Casa";
+		} else if (time3 && time4) {
+			status2.text = "Empate";
+		}
+		if (!time3 && time4) {
+			status2.text = "Fora";
+		}
+		if (!time3 && !time4) {
+			status2.text = "...";
+		}
+		
+	}
+	public void options()
+	{
+		status objSTatus = new status ();
+		
+		if (status1.text.Equals ("Casa")) {
+			objSTatus.Statusone = "Casa";
+		}
+		if (status1.text.Equals ("Fora")) {
+			objSTatus.Statusone = "Fora";	
+		}
+		if (status1.text.Equals ("Empate")) {
+			objSTatus.Statusone = "Empate";
+		}
+		
+		if (status2.text.Equals ("Casa")) {
+			objSTatus.Statustwo = "Casa";
+		}
+		if (status2.text.Equals ("Fora")) {
+			objSTatus.Statustwo = "Fora";
+		}
+		if (status2.text.Equals ("Empate")) {
+			objSTatus.Statustwo = "Empate";		
+		}
+		
+		Sistema.instancia.getListStatus().Add(objSTatus);
+		
+	}
+	public void pressionandoApito()
+	{
+		pressionando = true;
+	}
+	// Use this for initialization
+	void Start () {
+
+		apito.interactable = false;
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if ((time1 || time2) && (time3 || time4)) {
+
+				apito.interactable = true;
+				status ();
+
+		}else
+		{
+			apito.interactable = false;
+			status();
+
+		}
+
+		if (pressionando) {
+			t1.interactable = !true;
+			t2.interactable = !true;
+			t3.interactable = !true;
+			t4.interactable = !true;
+			
+			apito.interactable =!true;
+
+			status();
+		}
+
+			
+	}
+}
