@@ -23,7 +23,7 @@ public class ExibirRanking : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		for (int i = 0; i < x.Length; i++) {
-			x [i] = Sistema.instancia.getListRank () [i].PontosR / Sistema.instancia.getListRank () [i].RodadaR;
+			x [i] = (float) Sistema.instancia.getListRank () [i].PontosR / Sistema.instancia.getListRank () [i].RodadaR;
 
 				rod[i] = Sistema.instancia.getListRank()[i].RodadaR;
 				point[i] = Sistema.instancia.getListRank()[i].PontosR;
