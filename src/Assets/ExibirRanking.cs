@@ -11,7 +11,7 @@ public class ExibirRanking : MonoBehaviour {
 	public Text point2;
 	public Text point3;
 
-	float[] x = new float[Sistema.instancia.getListRank().Count];
+	float[] media = new float[Sistema.instancia.getListRank().Count];
 	int[] rod = new int[Sistema.instancia.getListRank().Count];
 	int[] point = new int[Sistema.instancia.getListRank().Count];
 
@@ -22,8 +22,8 @@ public class ExibirRanking : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		for (int i = 0; i < x.Length; i++) {
-			x [i] = (float) Sistema.instancia.getListRank () [i].PontosR / Sistema.instancia.getListRank () [i].RodadaR;
+		for (int i = 0; i < media.Length; i++) {
+			media [i] = (float) Sistema.instancia.getListRank () [i].PontosR / Sistema.instancia.getListRank () [i].RodadaR;
 
 				rod[i] = Sistema.instancia.getListRank()[i].RodadaR;
 				point[i] = Sistema.instancia.getListRank()[i].PontosR;
@@ -32,10 +32,10 @@ public class ExibirRanking : MonoBehaviour {
 
 			for (int i = 0; i < Sistema.instancia.getListRank().Count; i++) {
 				for (int j = 0; j < Sistema.instancia.getListRank().Count; j++) {
-					if (x [i] > x [j]) {
-						float temp = x [j];
-						x [j] = x [i];
-						x [i] = temp;
+					if (media [i] > media [j]) {
+						float temp = media [j];
+						media [j] = media [i];
+						media [i] = temp;
 
 						int temp2 = rod [j];
 						rod [j] = rod [i];

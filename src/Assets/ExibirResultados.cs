@@ -36,10 +36,10 @@ public class ExibirResultados : MonoBehaviour {
 			
 		}
 		
-		int g21 =  Sistema.instancia.getListgol()[Sistema.instancia.Rodada-1].Gol1;
-		int g22 =  Sistema.instancia.getListgol()[Sistema.instancia.Rodada-1].Gol2;
+		int gol1 =  Sistema.instancia.getListgol()[Sistema.instancia.Rodada-1].Gol1;
+		int gol2 =  Sistema.instancia.getListgol()[Sistema.instancia.Rodada-1].Gol2;
 
-		if (win(g21, g22)) {
+		if (win(gol1, gol2)) {
 			resultado1.text = "Vencedor: "+ Sistema.instancia.getList()[Sistema.instancia.Rodada-1].Time1;
 			
 			
@@ -53,7 +53,7 @@ public class ExibirResultados : MonoBehaviour {
 			}
 		}
 		
-		if (lose(g21, g22)) {
+		if (lose(gol1, gol2)) {
 			resultado1.text = "Vencedor: "+ Sistema.instancia.getList()[Sistema.instancia.Rodada-1].Time2;
 		
 			if(Sistema.instancia.getListStatus()[Sistema.instancia.Rodada-1].Statusone.Equals("Fora"))
@@ -67,7 +67,7 @@ public class ExibirResultados : MonoBehaviour {
 		}
 		
 		
-		if (empatou (g21, g22)) {
+		if (empatou (gol1, gol2)) {
 			resultado1.text = " O jogo empatou";		
 
 			if(Sistema.instancia.getListStatus()[Sistema.instancia.Rodada-1].Statusone.Equals("Empate")) {
@@ -82,10 +82,10 @@ public class ExibirResultados : MonoBehaviour {
 		}
 		
 
-		int g31 = Sistema.instancia.getListgol () [Sistema.instancia.Rodada - 1].Gol3;
-		int g32 = Sistema.instancia.getListgol () [Sistema.instancia.Rodada - 1].Gol4;
+		int gol3 = Sistema.instancia.getListgol () [Sistema.instancia.Rodada - 1].Gol3;
+		int gol4 = Sistema.instancia.getListgol () [Sistema.instancia.Rodada - 1].Gol4;
 
-		if (win (g31, g32)) {
+		if (win (gol3, gol4)) {
 			resultado2.text = "Vencedor: " + Sistema.instancia.getList () [Sistema.instancia.Rodada - 1].Time3;		
 
 				if (Sistema.instancia.getListStatus () [Sistema.instancia.Rodada - 1].Statustwo.Equals("Casa")) 
@@ -96,7 +96,7 @@ public class ExibirResultados : MonoBehaviour {
 					status2.text = "Errou";
 				}
 		}
-			if (lose (g31, g32)) {
+			if (lose (gol3, gol4)) {
 				resultado2.text = "Vencedor: " + Sistema.instancia.getList () [Sistema.instancia.Rodada - 1].Time4;
 		
 					if (Sistema.instancia.getListStatus () [Sistema.instancia.Rodada - 1].Statustwo.Equals("Fora")) 
@@ -108,7 +108,7 @@ public class ExibirResultados : MonoBehaviour {
 					}
 			}
 		
-		if (empatou (g31, g32)) {
+		if (empatou (gol3, gol4)) {
 			resultado2.text = "O jogo empatou";
 		
 					if (Sistema.instancia.getListStatus () [Sistema.instancia.Rodada - 1].Statustwo.Equals("Empate")) 

@@ -13,28 +13,28 @@ public class Prototipo : MonoBehaviour {
 	
 	public void pressionadoButton(){
 
-		ColorBlock meubotao = butao.colors;
+		ColorBlock cores = butao.colors;
 
 		pressionado = !pressionado;
 
 		if (pressionado) {
 
-			meubotao.highlightedColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
-			meubotao.normalColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
-			meubotao.pressedColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
-			meubotao.disabledColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
+			cores.highlightedColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
+			cores.normalColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
+			cores.pressedColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
+			cores.disabledColor = new Color (16f / 255f, 108f / 255f, 146f / 255f);
 
-			butao.colors = meubotao;
+			butao.colors = cores;
 
 		
 		}else if (!pressionado) {
 
-			meubotao.highlightedColor = Color.white;
-			meubotao.normalColor = Color.white;
-			meubotao.pressedColor = Color.white;
-			meubotao.disabledColor = new Color (200f / 255f, 200f / 255f, 200f / 255f, 128f / 255f);
+			cores.highlightedColor = Color.white;
+			cores.normalColor = Color.white;
+			cores.pressedColor = Color.white;
+			cores.disabledColor = new Color (200f / 255f, 200f / 255f, 200f / 255f, 128f / 255f);
 
-			butao.colors = meubotao;
+			butao.colors = cores;
 
 		
 				}

@@ -69,16 +69,16 @@ public class Sistema : MonoBehaviour {
 		return situ;
 	}
 	
-	public void setListStatus(List<status> lista3){
-		situ = lista3;
+	public void setListStatus(List<status> lista){
+		situ = lista;
 	}
 
 	public List<gols> getListgol(){
 		return score;
 	}
 	
-	public void setList(List<gols> lista2){
-		score = lista2;
+	public void setList(List<gols> lista){
+		score = lista;
 	}
 
 

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class btnVoltar : MonoBehaviour {
 
-	bool bVoltar2;
-	int pressionado2 = 2;
+	bool bVoltar;
+	int resposta = 2;
 
 	public GameObject GO;
 	cronometro x = new cronometro ();
@@ -15,23 +15,23 @@ public class btnVoltar : MonoBehaviour {
 	}
 	public void sair()
 	{
-		pressionado2 = 1;
+		resposta = 1;
 	}
 	public void cancelar()
 	{
-		pressionado2 = 0;
+		resposta = 0;
 	}
 	public void voltar()
 	{
-		bVoltar2 = !bVoltar2;
+		bVoltar = !bVoltar;
 	}
 	void Update () {
 
-		if (bVoltar2) {
+		if (bVoltar) {
 
 			GO.SetActive (true);
 
-			if (pressionado2 == 1) {
+			if (resposta == 1) {
 
 				Sistema.instancia.getList().RemoveRange(0, Sistema.instancia.getList().Count);
 				Sistema.instancia.getListgol().RemoveRange(0, Sistema.instancia.getListgol().Count);
@@ -41,10 +41,10 @@ public class btnVoltar : MonoBehaviour {
 		
 				Application.LoadLevel ("home");
 			}
-			if (pressionado2 == 0) {
+			if (resposta == 0) {
 				GO.SetActive (false);
-				pressionado2 = 2;
-				bVoltar2 = false;
+				resposta = 2;
+				bVoltar = false;
 
 			}
 

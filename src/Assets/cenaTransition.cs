@@ -7,7 +7,7 @@ public class cenaTransition : MonoBehaviour {
 	public Text numeroRodada;
 
 	void Start () {
-		StartCoroutine (peo());	
+		StartCoroutine (carregarProximaCena());	
 		Sistema.instancia.Rodada++;
 		numeroRodada.text = Sistema.instancia.Rodada.ToString();
 	
@@ -16,7 +16,7 @@ public class cenaTransition : MonoBehaviour {
 	void Update () {
 	}
 
-	IEnumerator peo() {
+	IEnumerator carregarProximaCena() {
 		yield return new WaitForSeconds (2.5f);
 			Application.LoadLevel ("jogar");
 		

@@ -12,11 +12,10 @@ public class cronometro : MonoBehaviour {
 	public Button apito;
 
 	public float contagem;
-	bool bVoltar2;
+	bool bVoltar;
 	public GameObject GO;
 	public Button btBack;
 	bool botaoApito;
-	int bVoltar = 2;
 	bool pressionado;
 
 	public Text gol1;
@@ -36,7 +35,7 @@ public class cronometro : MonoBehaviour {
 	float[] tempogol3 = new float[5];
 	float[] tempogol4 = new float[5];
 
-	int pressionado2 = 2;
+	int resposta = 2;
 	
 	public void ordenar(float[] vetor)                           
 	{
@@ -52,7 +51,7 @@ public class cronometro : MonoBehaviour {
 		}
 	}
 	
-	public int numeros1(int[] vetor, int aux){
+	public int contarGols(int[] vetor, int aux){
 		for (int i = 0; i <5 ; i++) {
 			if (vetor [i] == 1) {
 				aux++;
@@ -97,10 +96,10 @@ public class cronometro : MonoBehaviour {
 			randomgol4 [i] = Random.Range (0, 3);
 		}
 		
-		countgol1 = numeros1 (randomgol1, countgol1);
-		countgol2 = numeros1 (randomgol2, countgol2);
-		countgol3 = numeros1 (randomgol3, countgol3);
-		countgol4 = numeros1 (randomgol4, countgol4);
+		countgol1 = contarGols (randomgol1, countgol1);
+		countgol2 = contarGols (randomgol2, countgol2);
+		countgol3 = contarGols (randomgol3, countgol3);
+		countgol4 = contarGols (randomgol4, countgol4);
 
 		gols objGols = new gols ();
 		objGols.Gol1 = countgol1;
@@ -118,7 +117,7 @@ public class cronometro : MonoBehaviour {
 		
 		
 	}
-	IEnumerator peo() {
+	IEnumerator carregarProximaCena() {
 		yield return new WaitForSeconds (2f);
 			Application.LoadLevel ("nextJogar");
 		
@@ -147,7 +146,7 @@ public class cronometro : MonoBehaviour {
 			gol4.text = countgol4.ToString();
 
 			btBack.interactable = false;
-			StartCoroutine(peo());
+			StartCoroutine(carregarProximaCena());
 		}
 	}
 	public void zerarContador()
@@ -167,15 +166,15 @@ public class cronometro : MonoBehaviour {
 	}
 	public void sair()
 	{
-		pressionado2 = 1;
+		resposta = 1;
 	}
 	public void cancelar()
 	{
-		pressionado2 = 0;
+		resposta = 0;
 	}
 	public void voltar()
 	{
-		bVoltar2 = !bVoltar2;
+		bVoltar = !bVoltar;
 	}
 	void Update () {
 
@@ -183,13 +182,13 @@ public class cronometro : MonoBehaviour {
 			crono();
 		}
 
-		if (bVoltar2) {
+		if (bVoltar) {
 			
 			pressionado = false;
 			GO.SetActive (true);
 			btBack.interactable = false;
 			
-			if (pressionado2 == 1) {
+			if (resposta == 1) {
 				
 				Sistema.instancia.getList().RemoveRange(0, Sistema.instancia.getList().Count);
 				Sistema.instancia.getListgol().RemoveRange(0, Sistema.instancia.getListgol().Count);
@@ -200,7 +199,7 @@ public class cronometro : MonoBehaviour {
 				Application.LoadLevel ("home");
 			}
 
-			if (pressionado2 == 0) {
+			if (resposta == 0) {
 				
 				if(botaoApito) {
 					pressionado = true;
@@ -208,8 +207,8 @@ public class cronometro : MonoBehaviour {
 				
 				btBack.interactable = true;
 				GO.SetActive (false);
-				pressionado2 = 2;
-				bVoltar2 = false;
+				resposta = 2;
+				bVoltar = false;
 				
 			}
 			

@@ -68,29 +68,29 @@ public class selecionarTime : MonoBehaviour {
 	}
 	public void options()
 	{
-		status objSTatus = new status ();
+		status objStatus = new status ();
 		
 		if (status1.text.Equals ("Casa")) {
-			objSTatus.Statusone = "Casa";
+			objStatus.Statusone = "Casa";
 		}
 		if (status1.text.Equals ("Fora")) {
-			objSTatus.Statusone = "Fora";	
+			objStatus.Statusone = "Fora";	
 		}
 		if (status1.text.Equals ("Empate")) {
-			objSTatus.Statusone = "Empate";
+			objStatus.Statusone = "Empate";
 		}
 		
 		if (status2.text.Equals ("Casa")) {
-			objSTatus.Statustwo = "Casa";
+			objStatus.Statustwo = "Casa";
 		}
 		if (status2.text.Equals ("Fora")) {
-			objSTatus.Statustwo = "Fora";
+			objStatus.Statustwo = "Fora";
 		}
 		if (status2.text.Equals ("Empate")) {
-			objSTatus.Statustwo = "Empate";		
+			objStatus.Statustwo = "Empate";		
 		}
 		
-		Sistema.instancia.getListStatus().Add(objSTatus);
+		Sistema.instancia.getListStatus().Add(objStatus);
 		
 	}
 	public void pressionandoApito()
