@@ -7,7 +7,6 @@ public class BotaoJogar : MonoBehaviour {
 	public Button btnTime1, btnTime2, btnTime3, btnTime4;
 	public Text gols1, gols2, gols3, gols4;
 	public Text tempo1, tempo2;
-	private int idTimes;
 
 	Resultado resultado = new Resultado ();
 		

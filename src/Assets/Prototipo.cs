@@ -43,7 +43,6 @@ public class Prototipo : MonoBehaviour {
 
 	public void RGBAToUnity(string Hex){
 		Color cor;
-		cor = new Color ();
 		ColorUtility.TryParseHtmlString (Hex, out cor);
 		print (cor);
 	}

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class Sair : MonoBehaviour {
 
-	 public Sair () {
-	
-	}
 	public void saindo(){
 		Application.Quit ();
 	}

@@ -6,7 +6,6 @@ public class btnVoltar : MonoBehaviour {
 	int resposta = 2;
 
 	public GameObject GO;
-	cronometro x = new cronometro ();
 
 	void Start () {
 

@@ -16,9 +16,6 @@ public class selecionarTime : MonoBehaviour {
 	bool time1, time2, time3, time4;
 	public bool pressionando;
 
-	status w = new status ();
-	cronometro x = new cronometro ();
-	Prototipo z = new Prototipo ();
 
 	public void presionar1()
 	{
@@ -120,12 +117,12 @@ public class selecionarTime : MonoBehaviour {
 		}
 
 		if (pressionando) {
-			t1.interactable = !true;
-			t2.interactable = !true;
-			t3.interactable = !true;
-			t4.interactable = !true;
+			t1.interactable = false;
+			t2.interactable = false;
+			t3.interactable = false;
+			t4.interactable = false;
 			
-			apito.interactable =!true;
+			apito.interactable = false;
 
 			status();
 		}
